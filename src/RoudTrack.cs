@@ -1,0 +1,72 @@
+using UnityEngine;
+using DG.Tweening;
+
+/// <summary>
+/// A turning track. When the shadow covers the track's centre point, it snaps the character's X to
+/// that centre, then sends it up or down depending on the track's rotation.
+/// </summary>
+public class RoudTrack : MonoBehaviour
+{
+    public GameObject RoudTruck_;
+    public float RoudTruck_x;
+    public float RoudTruck_y;
+    public float RoudTruck_position_x;
+    public float RoudTruck_position_y;
+    public TriggerColl TgColl;
+    public UISpriteAnimation RoundTruckAnim;
+    // Use this for initialization
+    void Start()
+    {
+        Bounds bounds = NGUIMath.CalculateRelativeWidgetBounds(RoudTruck_.transform);
+        RoudTruck_x = bounds.extents.x;
+        RoudTruck_y = bounds.extents.y;
+        RoudTruck_position_x = RoudTruck_.transform.localPosition.x;
+        RoudTruck_position_y = RoudTruck_.transform.localPosition.y;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // This tests a single point, the track centre, rather than a box, so the character must
+        // reach the centre. It runs every frame while overlapping, so the snap tween restarts each
+        // of those frames.
+        if (TgColl.Character_position_x + TgColl.Shadow_x >= RoudTruck_position_x && TgColl.Character_position_x - TgColl.Shadow_x <= RoudTruck_position_x
+          && TgColl.Character_position_y - TgColl.Shadow_y <= RoudTruck_position_y && TgColl.Character_position_y + TgColl.Shadow_y >= RoudTruck_position_y)
+        {
+            RoundTruckCore();
+        }
+        UISprite Spr = RoudTruck_.GetComponent<UISprite>();
+        // Disables the animation on the frame named "Down_Up_00013"; RoundTruckMoveBottom resets
+        // the sprite to "Down_Up_00000".
+        if (Spr.spriteName == "Down_Up_00013")
+        {
+            RoudTruck_.gameObject.GetComponent<UISpriteAnimation>().enabled = false;
+        }
+    }
+
+    void RoundTruckCore()
+    {
+        TgColl.Character_1.transform.DOLocalMoveX(RoudTruck_position_x, 0.055f).OnComplete(RoundTruckMoveBottom);
+        RoudTruck_.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
+    }
+
+    void RoundTruckMoveBottom()
+    {
+        TgColl.RoudTrackStop();
+        UISprite Spr = RoudTruck_.GetComponent<UISprite>();
+        Spr.spriteName = "Down_Up_00000";
+
+        // Only Z rotations of 180 and 0 resend the character. At any other angle it stays stopped
+        // after RoudTrackStop.
+        if (RoudTruck_.transform.localRotation == (Quaternion.Euler(0, 0, 180)))
+        {
+            TgColl.BottomSwipe();
+            TgColl.MoveDone = false;
+        }
+        if (RoudTruck_.transform.localRotation == (Quaternion.Euler(0, 0, 0)))
+        {
+            TgColl.TopSwipe();
+            TgColl.MoveDone = false;
+        }
+    }
+}

@@ -1,0 +1,127 @@
+using UnityEngine;
+using DG.Tweening;
+
+/// <summary>
+/// Drives the stage-select menu. Stage_Start holds only until the first card panel opens,
+/// Stage_Cards marks the card panel as shown, and Stage_MainF marks the main level panel as shown.
+/// </summary>
+public class StageSelect : MonoBehaviour {
+	public GameObject Stages;
+	public GameObject ThiefLogo;
+	public GameObject ThiefLogo_SH;
+	public GameObject Settings;
+	public GameObject Back_B;
+	public GameObject StageSelect_Text;
+	public GameObject MainLevelS;
+
+	public GameObject Card_1Animation;
+	public GameObject Card_2Animation;
+	public GameObject Card_3Animation;
+
+	bool Stage_Start;
+	bool Stage_Cards;
+	bool Stage_MainF;
+
+	public GameObject Time;
+	public GameObject StagesSButt;
+	
+	// Use this for initialization
+	void Start () {
+		Stage_Start = true;
+	}
+	public void STPrassed() {
+		// Runs on the first press, or whenever the main level panel is not open.
+		if (Stage_Start || !Stage_MainF) {
+			// Card 2 starts its sprite animation about one second after cards 1 and 3.
+			Card_2_repeat ();
+
+			Card_1Animation.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
+			Card_3Animation.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
+
+
+		
+		TweenAlpha AphaThiefLogo = UITweener.Begin<TweenAlpha> (ThiefLogo, 0.3F);
+		AphaThiefLogo.to = 0f;
+
+		TweenAlpha AphaThiefLogo_SH = UITweener.Begin<TweenAlpha> (ThiefLogo_SH, 0.3F);
+		AphaThiefLogo_SH.to = 0f;
+
+
+			StPrassed_2 ();
+			}
+	}
+
+	public void Card1(){
+
+
+			Stages.transform.DOLocalMoveY (1201f, 0.7f).SetEase (Ease.InOutBack);
+			StageSelect_Text.transform.DOLocalMoveY (664, 0.4f).SetEase (Ease.InOutBack);
+			MainLevelS.transform.DOLocalMoveX (0f, 0.7f).SetEase (Ease.InOutBack);
+
+			Stage_MainF = true;
+			Stage_Cards = false;
+			// The stage button stays off while the main level panel is open, so it cannot open the
+			// cards over it.
+			StagesSButt.GetComponent<UIButton> ().enabled = false;
+
+	}
+
+
+	public void Back_butt() {
+		// This check comes before the main panel branch. StPrassed_2 below sets Stage_Cards, and
+		// the order keeps one press from running both branches.
+		if (Stage_Cards) {
+			Stages.transform.DOLocalMoveY (1201f, 0.5f).SetEase (Ease.InOutBack);
+			// The logo fades back in only after the 0.2 s text slide ends.
+			StageSelect_Text.transform.DOLocalMoveY (664, 0.2f).SetEase (Ease.InOutBack).OnComplete(LogoFade);		
+			Settings.transform.DOLocalMoveX (-1033f, 0.2f);
+
+		}
+		if (Stage_MainF) {
+
+			UISprite Settings_A = Settings.GetComponent<UISprite>();
+			Settings_A.alpha = 0.2F;
+
+
+			MainLevelS.transform.DOLocalMoveX(1997f, 0.5f).SetEase(Ease.InOutBack);
+			Stage_MainF = false;
+			StPrassed_2 ();
+			StagesSButt.GetComponent<UIButton>().enabled = true;
+		}
+	}
+	void LogoFade(){
+		TweenAlpha AphaThiefLogo = UITweener.Begin<TweenAlpha> (ThiefLogo, 0.4F);
+		AphaThiefLogo.from = 0f;
+		AphaThiefLogo.to = 1f;
+
+		TweenAlpha AphaThiefLogo_SH = UITweener.Begin<TweenAlpha> (ThiefLogo_SH, 0.4F);
+		AphaThiefLogo_SH.from = 0f;
+		AphaThiefLogo_SH.to = 1f;
+	}
+
+	/// <summary>
+	/// Shows the card panel and turns the settings sprite into the back button at x -879. Back_butt
+	/// moves it to -1033.
+	/// </summary>
+	void StPrassed_2(){
+			Stages.transform.DOLocalMoveY (-100, 0.7f).SetEase (Ease.InOutBack);
+			StageSelect_Text.transform.DOLocalMoveY (420, 0.4f).SetEase (Ease.InOutBack);
+			Stage_Start = false;
+			Stage_MainF = false;
+			Stage_Cards = true;
+			Settings.transform.DOLocalMoveX(-879f, 0.2f);
+			UISprite Back_A = Settings.GetComponent<UISprite>();
+			Back_A.spriteName = "Back_B";
+	}
+
+	void Card_2(){
+		Card_2Animation.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
+	}
+
+	/// <summary>
+	/// The 1 s move of Time serves as a delay before Card_2 runs.
+	/// </summary>
+	void Card_2_repeat(){
+		Time.transform.DOLocalMoveX (0f, 1f).OnComplete (Card_2);
+	}
+}
