@@ -22,7 +22,7 @@ public class InstAd : MonoBehaviour {
 
 		string sceneName = currentScene.name;
 
-		if (sceneName != "Stage_1_L1" || sceneName != "Stage_1_L5" || sceneName != "Stage_1_L9" && Appodeal.isPrecache(INTERSTITIAL_AD)) {
+		if (sceneName != "Stage_1_L1" && sceneName != "Stage_1_L5" && sceneName != "Stage_1_L9" && Appodeal.isPrecache(INTERSTITIAL_AD)) {
 			Appodeal.show(INTERSTITIAL_AD);
 		}
 	}
