@@ -282,12 +282,13 @@ public static class Scenes
 		return sprite;
 	}
 
-	// The restart and home buttons.
+	// The restart button, which also shows an interstitial, and the home button.
 	public static LoadMTEST Menu(PreloadSceneProgressBar preload)
 	{
 		var menu = Obj("LoadMTEST", Vector3.zero).AddComponent<LoadMTEST>();
 		menu.Preload = preload;
-		Button(Widget<UISprite>("Restart", new Vector3(-380, 400, 0), 100, 100).gameObject, menu.RestartLevel);
+		var ad = Obj("InstAd", Vector3.zero).AddComponent<InstAd>();
+		Button(Widget<UISprite>("Restart", new Vector3(-380, 400, 0), 100, 100).gameObject, menu.RestartLevel, ad.ShowInterinstal);
 		Button(Widget<UISprite>("Home", new Vector3(-500, 400, 0), 100, 100).gameObject, menu.StartScene);
 		return menu;
 	}
@@ -321,7 +322,6 @@ public static class Scenes
 		StageMenu(levels);
 		PageDots();
 		Obj("Analytics", Vector3.zero).AddComponent<Analytics>().googleAnalytic = Obj("GoogleAnalytics", Vector3.zero).AddComponent<GoogleAnalyticsV3>();
-		Obj("InstAd", Vector3.zero).AddComponent<InstAd>();
 		StartDecorations();
 		Cameras();
 	}
@@ -335,7 +335,8 @@ public static class Scenes
 		return music;
 	}
 
-	// The sixteen level buttons, the three cards with their locks and count labels.
+	// The sixteen level buttons, each opening its level of the chosen card, the three cards with
+	// their locks and count labels.
 	public static LevelOpenchack LevelCards(BAckg_Sound music)
 	{
 		var cards = Obj("LevelOpenchack", Vector3.zero).AddComponent<LevelOpenchack>();
@@ -343,7 +344,8 @@ public static class Scenes
 		for (int i = 0; i < 16; i++)
 		{
 			var sprite = Widget<UISprite>("S1_L" + (i + 1) + "_O", new Vector3(2000 + 150 * (i % 4), 300 - 150 * (i / 4), 0), 120, 120);
-			var button = Button(sprite.gameObject, music.FadeSound);
+			string level = "_L" + (i + 1);
+			var button = Button(sprite.gameObject, music.FadeSound, () => Application.LoadLevel("Stage_" + (cards.Card_2_P ? 2 : cards.Card_3_P ? 3 : 1) + level));
 			button.enabled = i == 0;
 			sprite.alpha = i == 0 ? 1 : 0.2f;
 			levels[i] = sprite.gameObject;

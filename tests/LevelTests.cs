@@ -123,15 +123,13 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void InterstitialShowsOutsideTheFirstLevels()
+	public void RestartShowsTheInterstitialOutsideTheFirstLevels()
 	{
-		Open("Stage_1_L2", () => Scenes.Obj("InstAd", Vector3.zero).AddComponent<InstAd>());
-		Get<InstAd>("InstAd").ShowInterinstal();
+		Open("Stage_1_L1");
+		Command("press Restart");
+		Assert.DoesNotContain("interstitial shown", Printed);
+		Open("Stage_1_L2");
+		Command("press Restart");
 		Assert.Contains("Appodeal: interstitial shown", Printed);
-		NewRun();
-		Open("Stage_1_L1", () => Scenes.Obj("InstAd", Vector3.zero).AddComponent<InstAd>());
-		int before = Printed.Length;
-		Get<InstAd>("InstAd").ShowInterinstal();
-		Assert.DoesNotContain("interstitial shown", Printed.Substring(before));
 	}
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 using static Play;
 
@@ -22,7 +23,7 @@ public class StartScreenTests : Play
 	}
 
 	[Fact]
-	public void CardOneOpensTheUnlockedLevels()
+	public void ACardEnablesItsUnlockedLevelsAndAButtonOpensOne()
 	{
 		ES2.Save(true, "Stage_1_L2");
 		ES2.Save(true, "Stage_1_L3");
@@ -34,6 +35,14 @@ public class StartScreenTests : Play
 		Assert.False(Get<UIButton>("S1_L4_O").enabled);
 		Assert.Equal(0.2f, Get<UISprite>("S1_L4_O").alpha);
 		Assert.Equal("- 7", Get<UILabel>("CardCount1").text);
+		Command("press S1_L3_O");
+		Assert.Equal("Stage_1_L3", SceneManager.GetActiveScene().name);
+		ES2.Save(true, "Stage_1_L16");
+		Open("StartScreen");
+		Command("press Stage");
+		Command("press Card_2");
+		Command("press S1_L1_O");
+		Assert.Equal("Stage_2_L1", SceneManager.GetActiveScene().name);
 	}
 
 	[Fact]
@@ -63,7 +72,6 @@ public class StartScreenTests : Play
 		Open("StartScreen");
 		var music = Get<BAckg_Sound>("Music");
 		Command("press S1_L1_O");
-		Open("Stage_1_L2");
 		Engine.Run(1);
 		Assert.True(music);
 		Assert.InRange(music.AudioBackground.volume, 0.1f, 0.5f);
