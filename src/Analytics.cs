@@ -7,7 +7,6 @@ public class Analytics : MonoBehaviour {
 	public GoogleAnalyticsV3 googleAnalytic;
 	// Use this for initialization
 	void Start () {
-		googleAnalytic.LogScreen ("Main Menu");
 		googleAnalytic.LogScreen (new AppViewHitBuilder ()
 			.SetScreenName ("Main Menu"));
 	}

@@ -17,6 +17,7 @@ public class BAckg_Sound : MonoBehaviour {
 			_instance=this;
 			
 			}else{
+				_instance.loadScene = false;
 				Destroy(this.gameObject);
 				
 				}

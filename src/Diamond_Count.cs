@@ -27,7 +27,6 @@ public class Diamond_Count : MonoBehaviour, IInterstitialAdListener
     // Use this for initialization
     void Start()
     {
-        googleAnalytic.LogScreen("Game Menu");
         googleAnalytic.LogScreen(new AppViewHitBuilder()
             .SetScreenName("Game Menu"));
         string appKey = "YOUR_APPODEAL_APP_KEY";

@@ -14,6 +14,7 @@ public class RoudTrack : MonoBehaviour
     public float RoudTruck_position_y;
     public TriggerColl TgColl;
     public UISpriteAnimation RoundTruckAnim;
+    public bool Snapped;
     // Use this for initialization
     void Start()
     {
@@ -28,13 +29,16 @@ public class RoudTrack : MonoBehaviour
     void Update()
     {
         // This tests a single point, the track centre, rather than a box, so the character must
-        // reach the centre. It runs every frame while overlapping, so the snap tween restarts each
-        // of those frames.
+        // reach the centre. The snap starts once each time the shadow comes over the centre.
         if (TgColl.Character_position_x + TgColl.Shadow_x >= RoudTruck_position_x && TgColl.Character_position_x - TgColl.Shadow_x <= RoudTruck_position_x
           && TgColl.Character_position_y - TgColl.Shadow_y <= RoudTruck_position_y && TgColl.Character_position_y + TgColl.Shadow_y >= RoudTruck_position_y)
         {
-            RoundTruckCore();
+            if (!Snapped)
+                RoundTruckCore();
+            Snapped = true;
         }
+        else
+            Snapped = false;
         UISprite Spr = RoudTruck_.GetComponent<UISprite>();
         // Disables the animation on the frame named "Down_Up_00013"; RoundTruckMoveBottom resets
         // the sprite to "Down_Up_00000".

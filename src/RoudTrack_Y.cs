@@ -13,6 +13,7 @@ public class RoudTrack_Y : MonoBehaviour {
     public float RoudTruck_position_y;
     public TriggerColl TgColl;
     public UISpriteAnimation RoundTruckAnim;
+    public bool Snapped;
 
     void Start()
     {
@@ -26,13 +27,17 @@ public class RoudTrack_Y : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
-        // This tests only the track's centre point against the shadow box. While overlapping, it
-        // restarts the snap tween every frame.
+        // This tests only the track's centre point against the shadow box. The snap starts once
+        // each time the shadow comes over the centre.
         if (TgColl.Character_position_x + TgColl.Shadow_x >= RoudTruck_position_x && TgColl.Character_position_x - TgColl.Shadow_x <= RoudTruck_position_x
             && TgColl.Character_position_y - TgColl.Shadow_y <= RoudTruck_position_y && TgColl.Character_position_y + TgColl.Shadow_y >= RoudTruck_position_y)
         {
-            RoundTruckCore();
+            if (!Snapped)
+                RoundTruckCore();
+            Snapped = true;
         }
+        else
+            Snapped = false;
         UISprite Spr = RoudTruck_.GetComponent<UISprite>();
         // Disables the animation on the frame named "Sides_00013"; RoundTruckMoveBottom resets the
         // sprite to "Sides_00000".

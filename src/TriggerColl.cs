@@ -206,7 +206,8 @@ public class TriggerColl : MonoBehaviour {
 		if(Character_position_y == 0){
 			Distance = Field_y;
 		}
-		if(Character_2.gameObject.GetComponent<UISpriteAnimation>().enabled = true){
+		if(PassYB){
+			Character_2.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
 	//															включить анимацию
 		}
 		if(PassYB){
@@ -225,7 +226,7 @@ public class TriggerColl : MonoBehaviour {
 	}
 
 	public void RightSwipeStop(){
-		Character_1.transform.DOPause();								//Отмена DoTween функции
+		Character_1.transform.DOKill();								//Отмена DoTween функции
 		if (LastSwipe == 1 || LastSwipe == 2){
 			if(LastSwipe == 1){
 				Character_2.GetComponent<UISprite>().spriteName= "Side";

@@ -66,7 +66,7 @@ public class Truck : MonoBehaviour
 		} 
 		if (TgColl.Character_position_x <= Truck_position_x + Truck_x + TgColl.ChCorrX && TgColl.Character_position_x >= Truck_position_x + Truck_x && TgColl.Character_position_y >= Truck_position_y - Truck_y && TgColl.Character_position_y <= Truck_position_y + Truck_y && TgColl.TruckTapA && TgColl.MoveDone) 
 		{
-			Truck_.transform.DOLocalMoveX (TgColl.Field_x*-1 + TgColl.Shadow_x + 12, TgColl.Distance / TgColl.CharacterSpeed).SetEase (Ease.Linear);
+			Truck_.transform.DOLocalMoveX (TgColl.Field_x*-1 + Truck_x + 12, TgColl.Distance / TgColl.CharacterSpeed).SetEase (Ease.Linear);
 		}
 
 

@@ -92,8 +92,21 @@ public class FieldTests : Play
 		Assert.Equal("1/2", Get<UILabel>("Count").text);
 	}
 
+	// Both trucks, with the safes and a diamond off their ways.
+	static Truck Trucks(TriggerColl thief, Vector3 truckX, Vector3 truckY)
+	{
+		var control = Scenes.TruckControl(thief);
+		var safe = Scenes.Safe(thief, 1, Scenes.Cell(3, 1));
+		Scenes.Safe(thief, 2, Scenes.Cell(8, 6));
+		Scenes.Safe(thief, 3, Scenes.Cell(8, 5));
+		var diamond = Scenes.Diamond(thief, Scenes.Counter(thief, new Vector3(380, 400, 0)), 1, Scenes.Cell(9, 1));
+		var truck = Scenes.TruckX(thief, control, safe, diamond, truckX);
+		Scenes.TruckY(thief, control, safe, diamond, truckY);
+		return truck;
+	}
+
 	[Fact]
-	public void TruckStopsTheThiefThenDrivesToASafeOnATap()
+	public void TruckStopsTheThiefThenDrivesOnATapToASafeOrTheEdge()
 	{
 		Open("Stage_1_L2");
 		Command("down");
@@ -103,22 +116,19 @@ public class FieldTests : Play
 		Command("press Tap");
 		Engine.Run(1);
 		Assert.Equal(303, Where("Zone_Truck_1").x, 1);
+
+		NewRun();
+		Open("Stage_1_L2", () => Trucks(Board(8, 3), Scenes.Cell(5, 3), Scenes.Cell(3, 6)).GetComponent<UIWidget>().width = 60);
+		Command("left");
+		Command("press Tap");
+		Engine.Run(2);
+		Assert.Equal(-408, Where("Zone_Truck_1").x, 1);
 	}
 
 	[Fact]
 	public void TruckYDrivesUpToASafeOnATapFromBelow()
 	{
-		Open("Stage_1_L2", () =>
-		{
-			var thief = Board(3, 6);
-			var control = Scenes.TruckControl(thief);
-			var safe = Scenes.Safe(thief, 1, Scenes.Cell(3, 1));
-			Scenes.Safe(thief, 2, Scenes.Cell(8, 6));
-			Scenes.Safe(thief, 3, Scenes.Cell(8, 5));
-			var diamond = Scenes.Diamond(thief, Scenes.Counter(thief, new Vector3(380, 400, 0)), 1, Scenes.Cell(9, 1));
-			Scenes.TruckX(thief, control, safe, diamond, Scenes.Cell(6, 6));
-			Scenes.TruckY(thief, control, safe, diamond, Scenes.Cell(3, 4));
-		});
+		Open("Stage_1_L2", () => Trucks(Board(3, 6), Scenes.Cell(6, 6), Scenes.Cell(3, 4)));
 		Command("up");
 		Assert.Equal(-195, Where("Character_1").y, 1);
 		Command("press Tap");

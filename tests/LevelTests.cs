@@ -1,4 +1,5 @@
 using AppodealAds.Unity.Api;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -119,7 +120,7 @@ public class LevelTests : Play
 	public void LevelLogsTheGameMenuScreen()
 	{
 		Open("Stage_1_L2");
-		Assert.Contains("Analytics: screen Game Menu", Printed);
+		Assert.Single(Regex.Matches(Printed, "Analytics: screen Game Menu"));
 	}
 
 	[Fact]

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -121,7 +122,7 @@ public class StartScreenTests : Play
 	public void StartScreenLogsTheMainMenuScreen()
 	{
 		Open("StartScreen");
-		Assert.Contains("Analytics: screen Main Menu", Printed);
+		Assert.Single(Regex.Matches(Printed, "Analytics: screen Main Menu"));
 	}
 
 	[Fact]

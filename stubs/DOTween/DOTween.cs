@@ -124,12 +124,13 @@ namespace DG.Tweening
 			return tween;
 		}
 
-		internal static int Pause(Transform target)
+		// Pauses the transform's tweens; a killed one also loses its target, so the next update drops it.
+		internal static int Pause(Transform target, bool kill = false)
 		{
 			int count = 0;
 			if (!instance) return 0;
 			foreach (var t in instance.tweens)
-				if (t.target == target && !t.paused) { t.paused = true; count++; }
+				if (t.target == target && (kill || !t.paused)) { t.paused = true; if (kill) t.target = null; count++; }
 			return count;
 		}
 	}
@@ -179,5 +180,6 @@ namespace DG.Tweening
 		}
 
 		public static int DOPause(this Transform t) { return DOTweenComponent.Pause(t); }
+		public static int DOKill(this Transform t) { return DOTweenComponent.Pause(t, true); }
 	}
 }
