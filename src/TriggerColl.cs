@@ -209,8 +209,6 @@ public class TriggerColl : MonoBehaviour {
 		if(PassYB){
 			Character_2.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
 	//															включить анимацию
-		}
-		if(PassYB){
 			AudioSource audio = GetComponent<AudioSource>();
 			audio.Play();
 	//															звук шагов с циклом
