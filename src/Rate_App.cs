@@ -24,7 +24,7 @@ public class Rate_App : MonoBehaviour
         }
         if (RateApp_CH == true)
         {
-            TgColl.GetComponent<TriggerColl>().enabled = true;
+            TgColl.enabled = true;
         }
         
     }
@@ -34,7 +34,7 @@ public class Rate_App : MonoBehaviour
         RateApp.transform.DOLocalMoveY(-951, 1f, false).SetEase(Ease.InOutBack);
 
         Debug.Log("Rate App");
-        TgColl.GetComponent<TriggerColl>().enabled = true;
+        TgColl.enabled = true;
         Application.OpenURL("market://details?id=com.PeldaLio.RobinThief");
         // The assignment inside the call sets the field and saves true, so the panel stays hidden
         // on later starts. ClouseRate saves nothing, so the panel returns next time.
@@ -43,7 +43,7 @@ public class Rate_App : MonoBehaviour
     public void ClouseRate()
     {
         RateApp.transform.DOLocalMoveY(-951, 1f, false).SetEase(Ease.InOutBack);
-        TgColl.GetComponent<TriggerColl>().enabled = true;
+        TgColl.enabled = true;
     }
 
     // Update is called once per frame

@@ -44,14 +44,14 @@ public class RoudTrack : MonoBehaviour
         // the sprite to "Down_Up_00000".
         if (Spr.spriteName == "Down_Up_00013")
         {
-            RoudTruck_.gameObject.GetComponent<UISpriteAnimation>().enabled = false;
+            RoudTruck_.GetComponent<UISpriteAnimation>().enabled = false;
         }
     }
 
     void RoundTruckCore()
     {
         TgColl.Character_1.transform.DOLocalMoveX(RoudTruck_position_x, 0.055f).OnComplete(RoundTruckMoveBottom);
-        RoudTruck_.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
+        RoudTruck_.GetComponent<UISpriteAnimation>().enabled = true;
     }
 
     void RoundTruckMoveBottom()

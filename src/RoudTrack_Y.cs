@@ -43,14 +43,14 @@ public class RoudTrack_Y : MonoBehaviour {
         // sprite to "Sides_00000".
         if (Spr.spriteName == "Sides_00013")
         {
-            RoudTruck_.gameObject.GetComponent<UISpriteAnimation>().enabled = false;
+            RoudTruck_.GetComponent<UISpriteAnimation>().enabled = false;
         }
     }
 
     void RoundTruckCore()
     {
         TgColl.Character_1.transform.DOLocalMoveY(RoudTruck_position_y, 0.055f).OnComplete(RoundTruckMoveBottom);
-        RoudTruck_.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
+        RoudTruck_.GetComponent<UISpriteAnimation>().enabled = true;
     }
 
     void RoundTruckMoveBottom()

@@ -35,8 +35,8 @@ public class StageSelect : MonoBehaviour {
 			// Card 2 starts its sprite animation about one second after cards 1 and 3.
 			Card_2_repeat ();
 
-			Card_1Animation.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
-			Card_3Animation.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
+			Card_1Animation.GetComponent<UISpriteAnimation>().enabled = true;
+			Card_3Animation.GetComponent<UISpriteAnimation>().enabled = true;
 
 
 		
@@ -115,7 +115,7 @@ public class StageSelect : MonoBehaviour {
 	}
 
 	void Card_2(){
-		Card_2Animation.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
+		Card_2Animation.GetComponent<UISpriteAnimation>().enabled = true;
 	}
 
 	/// <summary>

@@ -64,7 +64,6 @@ public class TriggerColl : MonoBehaviour {
 		Character_2.transform.DOLocalMoveX (2,0);									//смещение позиции персонажа-2, чтобы убрать погашения тени загрузочным экраном
 		CharacterSpeed = Field_x * 2;												//скорость перемешения
 		ChCorrX = Field_x * 2 / 9;
-		ChCorrX = Field_x * 2 / 9;
 		ChCorrY = Field_y * 2 / 6;
 		MoveDone = true;															//можно перемешаться
 		LastSwipe = 0;																//убрать любое отображением направлением перемешения
@@ -88,7 +87,7 @@ public class TriggerColl : MonoBehaviour {
 
 		Character_2.transform.DORotate(new Vector3(0,0,0),0); 				//прямое отображение по х
 		CharacterAnim.mPrefix = "Side_";									//выбор анимации пред функцией (в данном случае __Side)
-		Character_2.gameObject.GetComponent<UISpriteAnimation>().RebuildSpriteList ();
+		Character_2.GetComponent<UISpriteAnimation>().RebuildSpriteList ();
 	//															пересоздать карту анимации
 
 		if(Character_position_x < 0){
@@ -102,7 +101,7 @@ public class TriggerColl : MonoBehaviour {
 		}
 
 		if(PassYL){
-			Character_2.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
+			Character_2.GetComponent<UISpriteAnimation>().enabled = true;
 	//															включить анимацию
 			AudioSource audio = GetComponent<AudioSource>();
 			audio.Play();
@@ -124,7 +123,7 @@ public class TriggerColl : MonoBehaviour {
 
 		Character_2.transform.DORotate(new Vector3(0,180,0),0); 			//обратное отображение по х
 		CharacterAnim.mPrefix = "Side_";									//выбор анимации пред функцией (в данном случае __Side)
-		Character_2.gameObject.GetComponent<UISpriteAnimation>().RebuildSpriteList ();
+		Character_2.GetComponent<UISpriteAnimation>().RebuildSpriteList ();
 	//															пересоздать карту анимации
 
 		if(Character_position_x < 0){
@@ -138,7 +137,7 @@ public class TriggerColl : MonoBehaviour {
 		}
 
 		if(PassYR){
-			Character_2.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
+			Character_2.GetComponent<UISpriteAnimation>().enabled = true;
 	//															включить анимацию
 			AudioSource audio = GetComponent<AudioSource>();
 			audio.Play();
@@ -157,7 +156,7 @@ public class TriggerColl : MonoBehaviour {
 	public void TopSwipe (){
 
 		CharacterAnim.mPrefix = "Back_";									//выбор анимации пред функцией (в данном случае __Back)
-		Character_2.gameObject.GetComponent<UISpriteAnimation>().RebuildSpriteList ();
+		Character_2.GetComponent<UISpriteAnimation>().RebuildSpriteList ();
 	//															пересоздать карту анимации
 
 		if(Character_position_y < 0){
@@ -171,7 +170,7 @@ public class TriggerColl : MonoBehaviour {
 		}
 
 		if(PassYT){
-			Character_2.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
+			Character_2.GetComponent<UISpriteAnimation>().enabled = true;
 	//															включить анимацию
 			AudioSource audio = GetComponent<AudioSource>();
 			audio.Play();
@@ -194,7 +193,7 @@ public class TriggerColl : MonoBehaviour {
 	public void BottomSwipe (){
 
 		CharacterAnim.mPrefix = "Front";									//выбор анимации пред функцией (в данном случае __Front)
-		Character_2.gameObject.GetComponent<UISpriteAnimation>().RebuildSpriteList ();
+		Character_2.GetComponent<UISpriteAnimation>().RebuildSpriteList ();
 	//															пересоздать карту анимации
 
 		if(Character_position_y < 0){
@@ -207,7 +206,7 @@ public class TriggerColl : MonoBehaviour {
 			Distance = Field_y;
 		}
 		if(PassYB){
-			Character_2.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
+			Character_2.GetComponent<UISpriteAnimation>().enabled = true;
 	//															включить анимацию
 			AudioSource audio = GetComponent<AudioSource>();
 			audio.Play();
@@ -270,9 +269,9 @@ public class TriggerColl : MonoBehaviour {
 
 	public void LevelCompleateAnim(){
 		CharacterAnim.mPrefix = "Done_";									//выбор анимации пред функцией (в данном случае __Done)
-		Character_2.gameObject.GetComponent<UISpriteAnimation>().RebuildSpriteList ();
+		Character_2.GetComponent<UISpriteAnimation>().RebuildSpriteList ();
 		//															пересоздать карту анимации
-		Character_2.gameObject.GetComponent<UISpriteAnimation>().enabled = true;
+		Character_2.GetComponent<UISpriteAnimation>().enabled = true;
 	//															включить анимацию
 	}
 
@@ -643,26 +642,26 @@ public class TriggerColl : MonoBehaviour {
 		AudioSource audio = GetComponent<AudioSource>();
 		audio.Stop();
 		if(LastSwipe == 1){
-			Character_2.gameObject.GetComponent<UISpriteAnimation>().enabled = false;
+			Character_2.GetComponent<UISpriteAnimation>().enabled = false;
 	//															выключить анимацию
 			Character_2.GetComponent<UISprite>().spriteName= "Side";
 	//															позиция спрайта персонажа по х
 		}
 		if(LastSwipe == 2){
 			Character_2.transform.DORotate(new Vector3(0,180,0),0);			//обратное отображение по х
-			Character_2.gameObject.GetComponent<UISpriteAnimation>().enabled = false;
+			Character_2.GetComponent<UISpriteAnimation>().enabled = false;
 	//															выключить анимацию
 			Character_2.GetComponent<UISprite>().spriteName= "Side";
 	//															позиция спрайта персонажа по х
 		}
 		if(LastSwipe == 3){
-			Character_2.gameObject.GetComponent<UISpriteAnimation>().enabled = false;
+			Character_2.GetComponent<UISpriteAnimation>().enabled = false;
 	//															выключить анимацию
 			Character_2.GetComponent<UISprite>().spriteName= "Back Stop _ED";
 	//															позиция спрайта персонажа по y
 		}
 		if(LastSwipe == 4){
-			Character_2.gameObject.GetComponent<UISpriteAnimation>().enabled = false;
+			Character_2.GetComponent<UISpriteAnimation>().enabled = false;
 	//															выключить анимацию
 			Character_2.GetComponent<UISprite>().spriteName= "CHStop";
 	//															позиция спрайта персонажа по y
