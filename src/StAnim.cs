@@ -13,7 +13,7 @@ public class StAnim : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-	DiamandGlowLoop();
+	ShrinkDiamond();
 		
 		
 		
@@ -41,22 +41,22 @@ public class StAnim : MonoBehaviour {
 	/// <summary>
 	/// The chain repeats forever: shrink to zero, move Time to x 0, grow back to one.
 	/// </summary>
-	void DiamandGlowLoop(){
+	void ShrinkDiamond(){
 		
 
-			Diamond.transform.DOScale(new Vector3(0f,0f,0f),  0.7f).SetLoops(1,LoopType.Yoyo).SetEase(Ease.Linear).OnComplete(DiamandTimeStop);	
+			Diamond.transform.DOScale(new Vector3(0f,0f,0f),  0.7f).SetLoops(1,LoopType.Yoyo).SetEase(Ease.Linear).OnComplete(WaitDiamond);	
 		}
 
-	void DiamandTimeStop(){
+	void WaitDiamond(){
 		
 		// After the first pass Time already sits at x 0, so this acts as a 2.5 second pause.
-		Time.transform.DOLocalMoveX(0,2.5f,false).OnComplete(DiamandGlowLoop_2);	
+		Time.transform.DOLocalMoveX(0,2.5f,false).OnComplete(GrowDiamond);	
 		}
 
-	void DiamandGlowLoop_2(){
+	void GrowDiamond(){
 		
 
-			Diamond.transform.DOScale(new Vector3(1f,1f,1f),  0.7f).SetLoops(1,LoopType.Yoyo).SetEase(Ease.Linear).OnComplete(DiamandGlowLoop);	
+			Diamond.transform.DOScale(new Vector3(1f,1f,1f),  0.7f).SetLoops(1,LoopType.Yoyo).SetEase(Ease.Linear).OnComplete(ShrinkDiamond);	
 		}
 	
 }
