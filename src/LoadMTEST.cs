@@ -18,7 +18,7 @@ public class LoadMTEST : MonoBehaviour {
 		{
 
 
-		StartCoroutine(StartSceneinum());
+		StartCoroutine(StartScene_());
 		}
 	
     IEnumerator RestartLevel_()
@@ -33,7 +33,7 @@ public class LoadMTEST : MonoBehaviour {
 		Application.LoadLevel(Application.loadedLevel);
 
         }
-	IEnumerator StartSceneinum() {
+	IEnumerator StartScene_() {
 
              Preload.Circletras();
 			

@@ -34,13 +34,13 @@ public class RoudTrack : MonoBehaviour
           && TgColl.Character_position_y - TgColl.Shadow_y <= RoudTruck_position_y && TgColl.Character_position_y + TgColl.Shadow_y >= RoudTruck_position_y)
         {
             if (!Snapped)
-                RoundTruckCore();
+                SnapToCentre();
             Snapped = true;
         }
         else
             Snapped = false;
         UISprite Spr = RoudTruck_.GetComponent<UISprite>();
-        // Disables the animation on the frame named "Down_Up_00013"; RoundTruckMoveBottom resets
+        // Disables the animation on the frame named "Down_Up_00013"; Redirect resets
         // the sprite to "Down_Up_00000".
         if (Spr.spriteName == "Down_Up_00013")
         {
@@ -48,13 +48,13 @@ public class RoudTrack : MonoBehaviour
         }
     }
 
-    void RoundTruckCore()
+    void SnapToCentre()
     {
-        TgColl.Character_1.transform.DOLocalMoveX(RoudTruck_position_x, 0.055f).OnComplete(RoundTruckMoveBottom);
+        TgColl.Character_1.transform.DOLocalMoveX(RoudTruck_position_x, 0.055f).OnComplete(Redirect);
         RoudTruck_.GetComponent<UISpriteAnimation>().enabled = true;
     }
 
-    void RoundTruckMoveBottom()
+    void Redirect()
     {
         TgColl.RoudTrackStop();
         UISprite Spr = RoudTruck_.GetComponent<UISprite>();

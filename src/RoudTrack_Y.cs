@@ -33,13 +33,13 @@ public class RoudTrack_Y : MonoBehaviour {
             && TgColl.Character_position_y - TgColl.Shadow_y <= RoudTruck_position_y && TgColl.Character_position_y + TgColl.Shadow_y >= RoudTruck_position_y)
         {
             if (!Snapped)
-                RoundTruckCore();
+                SnapToCentre();
             Snapped = true;
         }
         else
             Snapped = false;
         UISprite Spr = RoudTruck_.GetComponent<UISprite>();
-        // Disables the animation on the frame named "Sides_00013"; RoundTruckMoveBottom resets the
+        // Disables the animation on the frame named "Sides_00013"; Redirect resets the
         // sprite to "Sides_00000".
         if (Spr.spriteName == "Sides_00013")
         {
@@ -47,13 +47,13 @@ public class RoudTrack_Y : MonoBehaviour {
         }
     }
 
-    void RoundTruckCore()
+    void SnapToCentre()
     {
-        TgColl.Character_1.transform.DOLocalMoveY(RoudTruck_position_y, 0.055f).OnComplete(RoundTruckMoveBottom);
+        TgColl.Character_1.transform.DOLocalMoveY(RoudTruck_position_y, 0.055f).OnComplete(Redirect);
         RoudTruck_.GetComponent<UISpriteAnimation>().enabled = true;
     }
 
-    void RoundTruckMoveBottom()
+    void Redirect()
     {
         TgColl.RoudTrackStop();
         UISprite Spr = RoudTruck_.GetComponent<UISprite>();

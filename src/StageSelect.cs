@@ -33,21 +33,21 @@ public class StageSelect : MonoBehaviour {
 		// Runs on the first press, or whenever the main level panel is not open.
 		if (Stage_Start || !Stage_MainF) {
 			// Card 2 starts its sprite animation about one second after cards 1 and 3.
-			Card_2_repeat ();
+			AnimateCard_2Later ();
 
 			Card_1Animation.GetComponent<UISpriteAnimation>().enabled = true;
 			Card_3Animation.GetComponent<UISpriteAnimation>().enabled = true;
 
 
 		
-		TweenAlpha AphaThiefLogo = UITweener.Begin<TweenAlpha> (ThiefLogo, 0.3F);
-		AphaThiefLogo.to = 0f;
+		TweenAlpha AlphaThiefLogo = UITweener.Begin<TweenAlpha> (ThiefLogo, 0.3F);
+		AlphaThiefLogo.to = 0f;
 
-		TweenAlpha AphaThiefLogo_SH = UITweener.Begin<TweenAlpha> (ThiefLogo_SH, 0.3F);
-		AphaThiefLogo_SH.to = 0f;
+		TweenAlpha AlphaThiefLogo_SH = UITweener.Begin<TweenAlpha> (ThiefLogo_SH, 0.3F);
+		AlphaThiefLogo_SH.to = 0f;
 
 
-			StPrassed_2 ();
+			ShowCards ();
 			}
 	}
 
@@ -68,7 +68,7 @@ public class StageSelect : MonoBehaviour {
 
 
 	public void Back_butt() {
-		// This check comes before the main panel branch. StPrassed_2 below sets Stage_Cards, and
+		// This check comes before the main panel branch. ShowCards below sets Stage_Cards, and
 		// the order keeps one press from running both branches.
 		if (Stage_Cards) {
 			Stages.transform.DOLocalMoveY (1201f, 0.5f).SetEase (Ease.InOutBack);
@@ -85,43 +85,43 @@ public class StageSelect : MonoBehaviour {
 
 			MainLevelS.transform.DOLocalMoveX(1997f, 0.5f).SetEase(Ease.InOutBack);
 			Stage_MainF = false;
-			StPrassed_2 ();
+			ShowCards ();
 			StagesSButt.GetComponent<UIButton>().enabled = true;
 		}
 	}
 	void LogoFade(){
-		TweenAlpha AphaThiefLogo = UITweener.Begin<TweenAlpha> (ThiefLogo, 0.4F);
-		AphaThiefLogo.from = 0f;
-		AphaThiefLogo.to = 1f;
+		TweenAlpha AlphaThiefLogo = UITweener.Begin<TweenAlpha> (ThiefLogo, 0.4F);
+		AlphaThiefLogo.from = 0f;
+		AlphaThiefLogo.to = 1f;
 
-		TweenAlpha AphaThiefLogo_SH = UITweener.Begin<TweenAlpha> (ThiefLogo_SH, 0.4F);
-		AphaThiefLogo_SH.from = 0f;
-		AphaThiefLogo_SH.to = 1f;
+		TweenAlpha AlphaThiefLogo_SH = UITweener.Begin<TweenAlpha> (ThiefLogo_SH, 0.4F);
+		AlphaThiefLogo_SH.from = 0f;
+		AlphaThiefLogo_SH.to = 1f;
 	}
 
 	/// <summary>
 	/// Shows the card panel and turns the settings sprite into the back button at x -879. Back_butt
 	/// moves it to -1033.
 	/// </summary>
-	void StPrassed_2(){
+	void ShowCards(){
 			Stages.transform.DOLocalMoveY (-100, 0.7f).SetEase (Ease.InOutBack);
 			StageSelect_Text.transform.DOLocalMoveY (420, 0.4f).SetEase (Ease.InOutBack);
 			Stage_Start = false;
 			Stage_MainF = false;
 			Stage_Cards = true;
 			Settings.transform.DOLocalMoveX(-879f, 0.2f);
-			UISprite Back_A = Settings.GetComponent<UISprite>();
-			Back_A.spriteName = "Back_B";
+			UISprite Settings_A = Settings.GetComponent<UISprite>();
+			Settings_A.spriteName = "Back_B";
 	}
 
-	void Card_2(){
+	void AnimateCard_2(){
 		Card_2Animation.GetComponent<UISpriteAnimation>().enabled = true;
 	}
 
 	/// <summary>
-	/// The 1 s move of Time serves as a delay before Card_2 runs.
+	/// The 1 s move of Time serves as a delay before AnimateCard_2 runs.
 	/// </summary>
-	void Card_2_repeat(){
-		Time.transform.DOLocalMoveX (0f, 1f).OnComplete (Card_2);
+	void AnimateCard_2Later(){
+		Time.transform.DOLocalMoveX (0f, 1f).OnComplete (AnimateCard_2);
 	}
 }
