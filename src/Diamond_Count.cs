@@ -41,13 +41,12 @@ public class Diamond_Count : MonoBehaviour, IInterstitialAdListener
 
     private void DiamondText()
     {
-        var Lable = GetComponent<UILabel>();
-        Lable.text = DimandPlus + "/" + Diamonds_Count.Length;
-        var scName = UnityEngine.SceneManagement.SceneManager.GetActiveScene();
-        var SName = scName.name;
+        var label = GetComponent<UILabel>();
+        label.text = DimandPlus + "/" + Diamonds_Count.Length;
+        var sceneName = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
         // These scenes never show the interstitial. Nothing sets AdFalse back to true in this
         // class.
-        switch (SName)
+        switch (sceneName)
         {
             case "Stage_1_L1":
             case "Stage_1_L5":

@@ -4,7 +4,7 @@ public class Point : MonoBehaviour {
 	
 	public UIScrollBar MainFScroll;
 	
-	private float Scrollvalueb;
+	private float ScrollValue;
 
 	public GameObject Point_1;
 
@@ -23,12 +23,12 @@ public class Point : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-	Scrollvalueb = MainFScroll.scrollValue;
+	ScrollValue = MainFScroll.scrollValue;
 
 		
 
 		// Between 0.4 and 0.6 neither branch runs, so the dots keep their previous alphas.
-		if(Scrollvalueb >= 0.6f){
+		if(ScrollValue >= 0.6f){
 			
 			
 			Point_2.GetComponent<UISprite>().alpha = 0.9f;
@@ -36,7 +36,7 @@ public class Point : MonoBehaviour {
 			Point_1.GetComponent<UISprite>().alpha = 0.2f;
 			
 			}
-			if(Scrollvalueb <= 0.4f){
+			if(ScrollValue <= 0.4f){
 				
 				Point_2.GetComponent<UISprite>().alpha = 0.2f;
 				

@@ -28,9 +28,9 @@ public class Truck : MonoBehaviour
 	
 	void Start () 
 	{
-		Bounds ab = NGUIMath.CalculateRelativeWidgetBounds(Truck_.transform);
-		Truck_x = ab.extents.x; 
-		Truck_y = ab.extents.y; 
+		Bounds bounds = NGUIMath.CalculateRelativeWidgetBounds(Truck_.transform);
+		Truck_x = bounds.extents.x; 
+		Truck_y = bounds.extents.y; 
 
 		Truck_position_x = Truck_.transform.localPosition.x;
 		Truck_position_y = Truck_.transform.localPosition.y;

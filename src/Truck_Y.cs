@@ -32,9 +32,9 @@ public class Truck_Y : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        Bounds Bnds = NGUIMath.CalculateRelativeWidgetBounds(Truck_.transform);
-        Truck_x = Bnds.extents.x;
-        Truck_y = Bnds.extents.y;
+        Bounds bounds = NGUIMath.CalculateRelativeWidgetBounds(Truck_.transform);
+        Truck_x = bounds.extents.x;
+        Truck_y = bounds.extents.y;
 
         Truck_position_x = Truck_.transform.localPosition.x;
         Truck_position_y = Truck_.transform.localPosition.y;
